@@ -23,12 +23,12 @@ public class AI : MonoBehaviour {
 	void Update () {
 		if (!setPath && !attack) {
 			nav.SetDestination (point2.position); 
-			if (nav.remainingDistance >= nav.stoppingDistance) {
+			if (nav.remainingDistance <= nav.stoppingDistance) {
 				setPath = true;
 			}
 		}else if (setPath && !attack){
 			nav.SetDestination (point1.position);
-			if (nav.remainingDistance >= nav.stoppingDistance) {
+			if (nav.remainingDistance <= nav.stoppingDistance) {
 				setPath = false;
 			}
 		}else{

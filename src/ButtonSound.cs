@@ -8,11 +8,11 @@ public class ButtonSound : MonoBehaviour {
 	public AudioClip mouseOverSound;
 	public AudioClip mouseDownSound;
 
-	void onMouseOver () {
+	void OnMouseOver () {
 		GetComponent<AudioSource>().PlayOneShot(mouseOverSound);
 	}
 	
-	void onMouseDown () {
+	void OnMouseDown () {
 		GetComponent<AudioSource>().PlayOneShot(mouseDownSound);
 	}
 }

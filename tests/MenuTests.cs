@@ -12,4 +12,16 @@ public class MenuTests : SceneTest
 		Engine.Frame();
 		Assert.False(director.continueButton.interactable);
 	}
+
+	[Fact]
+	public void ButtonSoundPlaysEachClipOnItsMessage()
+	{
+		ButtonSound sound = Make<ButtonSound>();
+		AudioSource source = sound.gameObject.AddComponent<AudioSource>();
+		sound.mouseOverSound = new AudioClip();
+		sound.mouseDownSound = new AudioClip();
+		sound.SendMessage("OnMouseOver");
+		sound.SendMessage("OnMouseDown");
+		Assert.Equal(new[] { sound.mouseOverSound, sound.mouseDownSound }, source.oneShots);
+	}
 }
