@@ -20,6 +20,15 @@ public abstract class SceneTest
 		return new GameObject(name).AddComponent<T>();
 	}
 
+	/// <summary>A tagged object with a box collider, at a position.</summary>
+	protected static Collider Solid(string name, string tag, Vector3 position)
+	{
+		Collider c = Make<Collider>(name);
+		c.gameObject.tag = tag;
+		c.transform.position = position;
+		return c;
+	}
+
 	/// <summary>Sets a field the way the scene's inspector would, public or serialized.</summary>
 	protected static void Wire(object target, string field, object value)
 	{
