@@ -60,12 +60,11 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public float mass = 1;
 		public bool useGravity = true;
 		public bool freezeRotation;
 
-		/// <summary>A force over one physics step.</summary>
-		public void AddForce(Vector3 force) { velocity = velocity + force * (Time.fixedDeltaTime / mass); }
+		/// <summary>A force over one physics step, on a body of mass 1.</summary>
+		public void AddForce(Vector3 force) { velocity = velocity + force * Time.fixedDeltaTime; }
 		public void MovePosition(Vector3 position) { transform.position = position; }
 	}
 

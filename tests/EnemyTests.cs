@@ -36,9 +36,7 @@ public class EnemyTests : SceneTest
 		Detect detect = Make<Detect>("Sight");
 		detect.transform.parent = ai.transform;
 		detect.clip = new AudioClip();
-		Collider player = Make<Collider>("Player");
-		player.gameObject.tag = "Player";
-		player.transform.position = new Vector3(5, 0, 0);
+		Collider player = Solid("Player", "Player", new Vector3(5, 0, 0));
 		Engine.Frame();
 		detect.SendMessage("OnTriggerEnter", player);
 		Frames(10);
