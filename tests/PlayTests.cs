@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -126,11 +127,13 @@ public class PlayTests : SceneTest
 		return puzzle;
 	}
 
-	void Light(FirstPuzzle puzzle, params int[] order)
+	void Click(IEnumerable<GameObject> targets)
 	{
-		foreach (int i in order)
-			Aim(puzzle.torches[i].GetComponent<Collider>(), true);
+		foreach (GameObject target in targets)
+			Aim(target.GetComponent<Collider>(), true);
 	}
+
+	void Light(FirstPuzzle puzzle, params int[] order) { Click(order.Select(i => puzzle.torches[i])); }
 
 	static bool Lit(GameObject torch) { return torch.transform.FindChild("Flame").gameObject.activeSelf; }
 
@@ -183,11 +186,7 @@ public class PlayTests : SceneTest
 		return lever;
 	}
 
-	void PressButtons(Lever3Logic lever, params int[] numbers)
-	{
-		foreach (int n in numbers)
-			Aim(lever.buttons[n - 1].GetComponent<Collider>(), true);
-	}
+	void PressButtons(Lever3Logic lever, params int[] numbers) { Click(numbers.Select(n => lever.buttons[n - 1])); }
 
 	[Fact]
 	public void ButtonsPressedInOrderStopTheWalls()
