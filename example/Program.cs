@@ -1,4 +1,4 @@
-// Plays the engine's part for the Main scene: builds what the scene holds, then presses one key a line of input for a frame.
+// Plays the engine's part for the Main scene: builds what the scene holds, then presses one key a line of input for a frame and runs on for a second.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -17,7 +17,8 @@ static class Program
 		string line;
 		while (!quit && (line = Console.ReadLine()) != null) {
 			Input.Press(line.Trim());
-			Engine.Frame();
+			for (int i = 0; i < 51; i++)
+				Engine.Frame();
 			Console.WriteLine("canvas: " + scene.canvases.First(c => c.enabled).gameObject.name
 				+ " | level: " + EventSystem.current.currentSelectedGameObject?.name
 				+ " | volume: " + AudioListener.volume.ToString("0.00")

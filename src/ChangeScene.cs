@@ -28,12 +28,12 @@ public class ChangeScene : MonoBehaviour {
 	public void sceneChanger(string scene)
 	{
 		screenFader.fadeOutScreen();
-		waitTime(1);
-		Application.LoadLevel(scene);
+		StartCoroutine(waitTime(1, scene));
 	}
 
-	IEnumerator waitTime(float time)
+	IEnumerator waitTime(float time, string scene)
 	{
 		yield return new WaitForSeconds(time);
+		Application.LoadLevel(scene);
 	}
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// PlayerRaycast sends these messages by name every physics step while its ray hits something.
+/// PlayerRaycast sends these messages by name every frame while its ray hits something.
 /// </summary>
 public class GUIMessages : MonoBehaviour {
 

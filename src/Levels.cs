@@ -11,13 +11,13 @@ public class Levels : MonoBehaviour {
 	public void sceneChanger(string sceneName)
 	{
 		screenFader.fadeOutScreen();
-		waitTime(1);
-		Application.LoadLevel(sceneName);
+		StartCoroutine(waitTime(1, sceneName));
 	}
 
-	IEnumerator waitTime(float time)
+	IEnumerator waitTime(float time, string sceneName)
 	{
 		yield return new WaitForSeconds(time);
+		Application.LoadLevel(sceneName);
 	}
 
 	// Use this for initialization

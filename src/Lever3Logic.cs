@@ -66,8 +66,7 @@ public class Lever3Logic : MonoBehaviour {
                 PlayerPrefs.SetInt("LastLevelUnlocked", 3);
             }
             screenFader.fadeOutScreen();
-            waitTime(1);
-            Application.LoadLevel("Main");
+            StartCoroutine(waitTime(1));
         }
 	}
 
@@ -86,7 +85,7 @@ public class Lever3Logic : MonoBehaviour {
 		text.GetComponent<Text> ().text = "Wow! That was close! \nI guess with this i completed \nmy tribe's rite of passage.\nThanks for helping\nme along the way!!!\nPress Enter key to Continue!";
 		player.GetComponent<CharacterController> ().enabled = false;
 		player.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController> ().enabled = false;
-		// Disabling PlayerRaycast stops it calling this method again on every physics step.
+		// Disabling PlayerRaycast stops it calling this method again on every frame.
 		player.GetComponent<PlayerRaycast> ().enabled = false;
 		GameObject.Find ("Canvas").transform.FindChild ("GUIMessages").GetComponent<Text> ().enabled = false;
 		GameObject.Find ("Canvas").transform.FindChild ("Papiros").GetComponent<RawImage> ().enabled = false; 
@@ -96,5 +95,6 @@ public class Lever3Logic : MonoBehaviour {
     IEnumerator waitTime(float time)
     {
         yield return new WaitForSeconds(time);
+        Application.LoadLevel("Main");
     }
 }

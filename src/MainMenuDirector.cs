@@ -24,9 +24,10 @@ public void playerPrefsInitialization()
 	PlayerPrefs.SetInt("LastLevelUnlocked", 0);
 }
 
-IEnumerator waitTime(float time)
+IEnumerator waitTime(float time, string scene = null)
 {
 	yield return new WaitForSeconds(time);
+	Application.LoadLevel(scene);
 }
 public void Exit()
 {
@@ -36,8 +37,7 @@ public void newGame(){
 	// A new game wipes saved progress to 0 before Act1 loads.
 	playerPrefsInitialization();
 	screenFader.fadeOutScreen();
-	waitTime(0.5f);
-	Application.LoadLevel("Act1");
+	StartCoroutine(waitTime(0.5f, "Act1"));
 }
 public void continueMenu(){
 	
@@ -70,7 +70,6 @@ public void aboutCanvas()
 public void mainMenuCanvas()
 {
 	screenFader.fadeOutScreen();
-	waitTime(1);
-	Application.LoadLevel("Main");
+	StartCoroutine(waitTime(1, "Main"));
 }
 }

@@ -16,7 +16,7 @@ public class PlayerRaycast : MonoBehaviour {
 		}
 	}
 	
-	void FixedUpdate () {
+	void Update () {
 		RaycastHit hit;
 		if (Physics.Raycast (rayOrigin.position, rayOrigin.forward, out hit, length)) {
 			if(hit.collider.tag == "pickAble"){

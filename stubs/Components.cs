@@ -64,7 +64,8 @@ namespace UnityEngine
 
 	public class WaitForSeconds
 	{
-		public WaitForSeconds(float seconds) { }
+		internal readonly float seconds;
+		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
 	[AttributeUsage(AttributeTargets.Field)]

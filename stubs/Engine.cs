@@ -8,16 +8,23 @@ namespace UnityEngine
 	/// <summary>The engine's part, for the host: runs frames over the live objects.</summary>
 	public static class Engine
 	{
-		/// <summary>Start once for each new active script, then FixedUpdate, Update and OnGUI, then the agents move and the frame's input is forgotten.</summary>
+		static float physicsTime;
+
+		/// <summary>The waiting coroutines count the frame, then Start once for each new active script, FixedUpdate once for each whole physics step that the time has reached (none in a shorter frame), Update and OnGUI; then the agents move and the frame's input is forgotten.</summary>
 		public static void Frame(float deltaTime = 0.02f)
 		{
 			Time.deltaTime = deltaTime;
 			List<MonoBehaviour> scripts = GameObject.all.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+			foreach (MonoBehaviour s in scripts.Where(s => s.gameObject.live))
+				s.RunCoroutines();
 			foreach (MonoBehaviour s in scripts.Where(s => Running(s) && !s.started)) {
 				s.started = true;
 				s.Call("Start");
 			}
-			foreach (string message in new[] { "FixedUpdate", "Update", "OnGUI" })
+			int steps = 0;
+			for (physicsTime += deltaTime; physicsTime >= Time.fixedDeltaTime; physicsTime -= Time.fixedDeltaTime)
+				steps++;
+			foreach (string message in Enumerable.Repeat("FixedUpdate", steps).Concat(new[] { "Update", "OnGUI" }))
 				foreach (MonoBehaviour s in scripts.Where(s => Running(s) && s.started))
 					s.Call(message);
 			foreach (NavMeshAgent agent in GameObject.all.Where(g => g.live).SelectMany(g => g.components.OfType<NavMeshAgent>()).ToList())
@@ -30,6 +37,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			GameObject.all.Clear();
+			physicsTime = 0;
 			PlayerPrefs.DeleteAll();
 			Application.loadedLevelName = null;
 			Application.loadedLevel = -1;

@@ -56,6 +56,7 @@ public class MenuTests : SceneTest
 		Keys("UpArrow", "UpArrow", "UpArrow", "UpArrow", "UpArrow", "UpArrow");
 		Assert.Equal(0f, scene.menuPicker.pointer.transform.position.y);
 		Keys("Return");
+		Frames(25);
 		Assert.Equal("Act1", Application.loadedLevelName);
 	}
 
@@ -85,6 +86,8 @@ public class MenuTests : SceneTest
 		scene.menuPicker.enabled = false;
 		Keys("RightArrow", "Return");
 		Assert.Equal(scene.levelButtons[1].gameObject, EventSystem.current.currentSelectedGameObject);
+		Assert.Null(Application.loadedLevelName);
+		Frames(51);
 		Assert.Equal("Act1", Application.loadedLevelName);
 	}
 
@@ -98,6 +101,7 @@ public class MenuTests : SceneTest
 		Keys("RightArrow", "RightArrow", "RightArrow");
 		Assert.Equal(scene.levelButtons[2].gameObject, EventSystem.current.currentSelectedGameObject);
 		Keys("Return");
+		Frames(51);
 		Assert.Equal("Act2", Application.loadedLevelName);
 		Keys("LeftArrow", "LeftArrow", "LeftArrow");
 		Assert.Equal(scene.levelButtons[1].gameObject, EventSystem.current.currentSelectedGameObject);
@@ -122,6 +126,7 @@ public class MenuTests : SceneTest
 		Keys("DownArrow", "DownArrow", "DownArrow", "Return");
 		Assert.True(scene.canvases[3].enabled && !scene.canvases[0].enabled && scene.fader.image.enabled);
 		scene.director.mainMenuCanvas();
+		Frames(51);
 		Assert.Equal("Main", Application.loadedLevelName);
 	}
 
@@ -145,6 +150,8 @@ public class MenuTests : SceneTest
 		Frames(70);
 		Assert.Null(Application.loadedLevelName);
 		Keys("Escape");
+		Assert.Null(Application.loadedLevelName);
+		Frames(51);
 		Assert.Equal("Main", Application.loadedLevelName);
 		Assert.True(scene.fader.image.enabled);
 	}

@@ -48,12 +48,12 @@ public class PlayTests : SceneTest
 	}
 
 	/// <summary>Turns the view to the target from 2 units before it, with a left click when asked, for one frame.</summary>
-	void Aim(Component target, bool click = false)
+	void Aim(Component target, bool click = false, float frame = 0.02f)
 	{
 		view.position = target.transform.position - new Vector3(0, 0, 2);
 		if (click)
 			Input.Press("Fire1");
-		Engine.Frame();
+		Engine.Frame(frame);
 	}
 
 	bool Moves { get { return player.GetComponent<CharacterController>().enabled || player.GetComponent<FirstPersonController>().enabled; } }
@@ -99,7 +99,8 @@ public class PlayTests : SceneTest
 		Collider pickup = Solid("Torch", "pickAble", new Vector3(0, 0, 2));
 		pickup.gameObject.AddComponent<Torch>();
 		Engine.Frame();
-		Aim(pickup, true);
+		// A frame shorter than a physics step.
+		Aim(pickup, true, 0.01f);
 		Assert.True(torche.activeSelf);
 		Assert.False(pickup.gameObject);
 		Assert.True((bool)typeof(Inventory).GetField("torch", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(player.GetComponent<Inventory>()));
@@ -231,6 +232,8 @@ public class PlayTests : SceneTest
 		Assert.False(Moves || ray.enabled || prompt.enabled || papiros.enabled);
 		Press("Return");
 		Assert.Equal(3, PlayerPrefs.GetInt("LastLevelUnlocked"));
+		Assert.Null(Application.loadedLevelName);
+		Frames(51);
 		Assert.Equal("Main", Application.loadedLevelName);
 		Assert.True(fader.image.enabled);
 		PlayerPrefs.SetInt("LastLevelUnlocked", 4);
@@ -251,6 +254,8 @@ public class PlayTests : SceneTest
 			PlayerPrefs.SetInt("LastLevelUnlocked", before);
 			exit.SendMessage("OnTriggerEnter", player.GetComponent<Collider>());
 			Assert.Equal(after, PlayerPrefs.GetInt("LastLevelUnlocked"));
+			Assert.NotEqual(scene, Application.loadedLevelName);
+			Frames(51);
 			Assert.Equal(scene, Application.loadedLevelName);
 		}
 		Assert.True(fader.image.enabled);
