@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// PlayerRaycast sends these messages by name every frame while its ray hits something.
+/// PlayerRaycast sends these messages by name every frame.
 /// </summary>
 public class GUIMessages : MonoBehaviour {
 

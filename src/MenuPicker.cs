@@ -26,7 +26,8 @@ void Update () {
 			mainMenuDirector.newGame();
 			break;
 		case 1:
-			mainMenuDirector.continueMenu();
+			if (mainMenuDirector.continueButton.interactable)
+				mainMenuDirector.continueMenu();
 			break;
 		case 2:
 			mainMenuDirector.optionsMenu();

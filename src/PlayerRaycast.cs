@@ -39,7 +39,9 @@ public class PlayerRaycast : MonoBehaviour {
 			} else if (hit.collider.tag == "buttons" && Input.GetButtonDown ("Fire1")) {
 				hit.collider.SendMessage("sendNum");
 					}
-				}
+				} else {
+			gui.SendMessage("stopRendering");
+		}
 		// On a miss, hit is default and collider is null, which this check guards. lv must be set
 		// wherever a Teleport object exists.
 		if (hit.collider != null && hit.collider.tag == "Teleport") {
