@@ -3,7 +3,7 @@ using UnityEngine;
 public class FirstPuzzle : MonoBehaviour {
 
 	int counter = 0;
-	int[] z = new int[6];
+	int[] order = new int[6];
 	bool win = true;
 	public GameObject[] statues;
 	public GameObject pl;
@@ -27,7 +27,7 @@ public class FirstPuzzle : MonoBehaviour {
 		// unlights every torch and starts over.
 		if (counter == 6) {
 			for (int i = 0; i < 6; i++) {
-				if (z [i] != i) {
+				if (order [i] != i) {
 					win = false;
 					counter = 0;
 					foreach (GameObject g in torches) {
@@ -52,6 +52,6 @@ public class FirstPuzzle : MonoBehaviour {
 	/// to 5.
 	/// </summary>
 	void setOrder(int torchNumber){
-		z [counter++] = torchNumber;
+		order [counter++] = torchNumber;
 	}
 }
